@@ -1,0 +1,40 @@
+// PENDING: compile-only skeletons, each replaced by its real file.
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using ADH;
+using TELBELIA.DomainModel.Common;
+
+namespace UI
+{
+	public delegate void ChangeVisitEvent(Visit v);
+	public class DayOfVisits : Form { public event ChangeVisitEvent ChangeVisit; public DayOfVisits(DateTime d, List<ADHClientInfo> c) { ChangeVisit?.Invoke(null); } }
+	public class ClientForm : Form { public void AddClient(uint id) { } public bool LoadClient(uint id) { return false; } }
+	public class SOFListForm : Form { public SOFListForm(SOFService s) { } }
+}
+namespace Care
+{
+	public class CareRecordForm : Form { public CareRecordForm(DateTime d, Client c, List<Visit> v) { } }
+}
+namespace ADH.Report
+{
+	public class AttendanceFilterForm : Form { public AttendanceFilterForm(ClientSetFilter f) { } }
+}
+namespace ADH
+{
+	public class SOFService { }
+	public class ADHApplicationService { public static SOFService SOFService = new SOFService(); }
+}
+namespace DayCare
+{
+	public class TransportReportForm : Form { public TransportReportForm(DateTime d, List<Visit> v) { } }
+}
+namespace Reports
+{
+	public class AttendanceReport { public bool ForKitchen; public AttendanceReport(int? p, int y, int m, List<ADHClientInfo> c, List<Visit> v) { } public AttendanceReport(int y, int m, List<ADHClientInfo> c, List<Visit> v, List<uint> p) { } public void Preview() { } }
+	public class CancelReport { public CancelReport(List<Client> c, List<Visit> v, DateTime d) { } public void Preview() { } }
+	public class CancelTransportationReport { public CancelTransportationReport(List<ADHClientInfo> c, List<Visit> v, DateTime d) { } public void Preview() { } }
+	public class VisitStatReport { public VisitStatReport(int y, int m, List<ADHClientInfo> c, List<Visit> v) { } public void Preview() { } }
+	public class AttendanceSoutheastrans { public AttendanceSoutheastrans(int y, int m, List<ADHClientInfo> c, List<Visit> v, List<uint> p) { } public void Preview() { } }
+	public class VisitShiftReport { public VisitShiftReport(int y, int m, List<ADHClientInfo> c, List<Visit> v) { } public void Preview() { } }
+}
