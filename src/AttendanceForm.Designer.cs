@@ -649,6 +649,7 @@ namespace UI
 			this.attendanceToolStripMenuItem1.Size = new System.Drawing.Size(273, 22);
 			this.attendanceToolStripMenuItem1.Text = "Attendance by Group \\ Program Filter";
 			this.attendanceToolStripMenuItem1.DoubleClick += new System.EventHandler(this.attendanceToolStripMenuItem1_DoubleClick);
+			this.attendanceToolStripMenuItem1.Click += new System.EventHandler(this.attendanceByGroupProgramFilterToolStripMenuItem_Click);
 			// 
 			// attendanceForSoutheastransToolStripMenuItem
 			// 

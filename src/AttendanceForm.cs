@@ -132,9 +132,10 @@ namespace UI
 			var medicaidSource = Billing.MedicaidProvider.All.FirstOrDefault(f => f.ProviderType == MedicaidProviderType.Source);
 			cobProgram.Items.Add(new KeyItem(0, "All"));
 			// The negated DBId marks the "All SOURCE/CCSP" entry, keeping it apart from
-			// single-provider entries, which use positive ids. FirstOrDefault may return null if
-			// no Source provider exists.
-			cobProgram.Items.Add(new KeyItem(-(int)medicaidSource.DBId, "All SOURCE/CCSP"));
+			// single-provider entries, which use positive ids. It is offered only when a Source
+			// provider exists.
+			if (medicaidSource != null)
+				cobProgram.Items.Add(new KeyItem(-(int)medicaidSource.DBId, "All SOURCE/CCSP"));
 			foreach (var m in MedicaidProvider.All)
 			{
 				cobProgram.Items.Add(new KeyItem(m.DBId, m.FullName));				
@@ -154,7 +155,7 @@ namespace UI
 			to_ = to.Date;
 			// The range is capped at one calendar month. A from of the 1st and a to 40 days later
 			// is trimmed to the last day of that month.
-			to_ = to_ <= from_.AddMonths(1) ? to_ : from_.AddMonths(1).AddDays(-1);
+			to_ = to_ < from_.AddMonths(1) ? to_ : from_.AddMonths(1).AddDays(-1);
 			gvTable.Columns.Clear();
 			gvTable.DataSource = null;
 			gvWeekStat.Columns.Clear();
@@ -473,10 +474,7 @@ namespace UI
 			int week = 0;
 			foreach (DateTime dt in stat.DaySum.Keys)
 			{
-				// Day columns are located by day-of-month, not by offset from from_, so this only
-				// lines up when the range starts on day 1. The menu navigation always keeps it
-				// there.
-				int col = FirstDayCol + dt.Day;
+				int col = FindCellColumn(dt);
 				gvFooter.Columns[col].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
 				gvFooter.Columns[col].Width = gvTable.Columns[col].Width;
 				gvFooter[col, 0].Value = stat.DaySum[dt];
@@ -970,7 +968,7 @@ namespace UI
 				int clientIndex = gvTable.CurrentRow.Index;
 				if (clientIndex >= 0 && clientIndex < clientList_.Count)
 				{					
-					Reports.AttendanceReport rep = new Reports.AttendanceReport(null, from_.Year, from_.Month, clientList_, visitList_);
+					Reports.AttendanceReport rep = new Reports.AttendanceReport(null, from_.Year, from_.Month, new List<ADHClientInfo> { clientList_[clientIndex] }, visitList_);
 					rep.ForKitchen = forKitchen;
 					rep.Preview();
 				}
@@ -1218,9 +1216,8 @@ namespace UI
 					if (c.RightLine)
 					{
 						Rectangle rect = new Rectangle(e.CellBounds.Location, e.CellBounds.Size);
-						// rect keeps the full cell width, but only its rightmost 2 pixels fall
-						// inside the cell once X is shifted.
 						rect.X = rect.Right - 2;
+						rect.Width = 2;
 						e.Graphics.FillRectangle(Brushes.Red, rect);
 					}
 					e.Handled = true;

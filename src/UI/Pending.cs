@@ -29,12 +29,3 @@ namespace DayCare
 {
 	public class TransportReportForm : Form { public TransportReportForm(DateTime d, List<Visit> v) { } }
 }
-namespace Reports
-{
-	public class AttendanceReport { public bool ForKitchen; public AttendanceReport(int? p, int y, int m, List<ADHClientInfo> c, List<Visit> v) { } public AttendanceReport(int y, int m, List<ADHClientInfo> c, List<Visit> v, List<uint> p) { } public void Preview() { } }
-	public class CancelReport { public CancelReport(List<Client> c, List<Visit> v, DateTime d) { } public void Preview() { } }
-	public class CancelTransportationReport { public CancelTransportationReport(List<ADHClientInfo> c, List<Visit> v, DateTime d) { } public void Preview() { } }
-	public class VisitStatReport { public VisitStatReport(int y, int m, List<ADHClientInfo> c, List<Visit> v) { } public void Preview() { } }
-	public class AttendanceSoutheastrans { public AttendanceSoutheastrans(int y, int m, List<ADHClientInfo> c, List<Visit> v, List<uint> p) { } public void Preview() { } }
-	public class VisitShiftReport { public VisitShiftReport(int y, int m, List<ADHClientInfo> c, List<Visit> v) { } public void Preview() { } }
-}

@@ -1,0 +1,80 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+
+using ADH;
+using Billing;
+using TELBELIA.DomainModel.Billing;
+using TELBELIA.DomainModel.Common;
+
+namespace Reports
+{
+	/// <summary>
+	/// The month's codes of each client of the chosen programs, with Total and Allow; for the
+	/// kitchen, the number of clients expected each day.
+	/// </summary>
+	public class AttendanceReport : Report
+	{
+		private List<ADHClientInfo> clients_;
+		private List<Visit> visits_;
+		private List<int> programIds_;
+
+		public bool ForKitchen { get; set; }
+
+		/// <summary>
+		/// programId null or 0: all programs; above 0: that program; below 0: every program of
+		/// the provider type of program -programId.
+		/// </summary>
+		public AttendanceReport(int? programId, int year, int month, List<ADHClientInfo> clients, List<Visit> visits)
+			: this(year, month, clients, visits, null)
+		{
+			if (programId > 0)
+				programIds_ = new List<int> { programId.Value };
+			else if (programId < 0)
+			{
+				List<MedicaidProvider> providers = MedicaidProvider.All;
+				MedicaidProviderType type = providers.First(p => p.DBId == -programId).ProviderType;
+				programIds_ = providers.Where(p => p.ProviderType == type).Select(p => p.DBId).ToList();
+			}
+		}
+
+		public AttendanceReport(int year, int month, List<ADHClientInfo> clients, List<Visit> visits, List<uint> programIds)
+			: base("Attendance", year, month)
+		{
+			clients_ = clients;
+			visits_ = visits;
+			programIds_ = programIds == null ? null : programIds.Select(x => (int)x).ToList();
+		}
+
+		protected override DataTable Compute()
+		{
+			List<ADHClientInfo> clients = InPrograms(clients_, programIds_);
+			List<Visit> visits = VisitsOf(clients.Select(c => c.ClientId), visits_);
+			DataTable table;
+			if (ForKitchen)
+			{
+				Title = Title.Replace("Attendance", "Attendance for the Kitchen");
+				table = NewTable("Date", "Clients");
+				for (DateTime dt = From; dt <= To; dt = dt.AddDays(1))
+					table.Rows.Add(CMN.DTime.ToMMddyyyy(dt), visits.Count(v => v.Date == dt && v.Status != Visit.Statuses.Canceled));
+				return table;
+			}
+			table = NewTable("Last Name", "First Name");
+			for (int day = 1; day <= To.Day; day++)
+				table.Columns.Add(day.ToString());
+			table.Columns.Add("Total");
+			table.Columns.Add("Allow");
+			foreach (ADHClientInfo c in clients.OrderBy(x => x.FullName))
+			{
+				List<Visit> cv = visits.Where(v => v.ClientId == c.ClientId).ToList();
+				DataRow row = table.Rows.Add(c.LastName, c.FirstMidName);
+				foreach (Visit v in cv)
+					row[v.Date.Day.ToString()] = v.Code;
+				row["Total"] = cv.Count(v => v.Status != Visit.Statuses.Canceled);
+				row["Allow"] = cv.Count(v => v.Status == Visit.Statuses.Visited);
+			}
+			return table;
+		}
+	}
+}
