@@ -143,6 +143,18 @@ namespace DayCare.Tests
 			Grid(form).CurrentCell = Grid(form)[col, row];
 		}
 
+		/// <summary>Presses the action button of that tag.</summary>
+		protected static void Action(AttendanceForm form, string tag)
+		{
+			Get<Panel>(form, "panel1").Controls.OfType<RadioButton>().Single(r => (string)r.Tag == tag).Checked = true;
+		}
+
+		/// <summary>Whether a dialog shows that text.</summary>
+		protected static bool Says(Form dialog, string text)
+		{
+			return dialog.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Any(f => (f.GetValue(dialog) as string ?? "").Contains(text)) || dialog.Controls.Cast<Control>().Any(c => c.Text.Contains(text));
+		}
+
 		protected static void Click(Control parent, string button)
 		{
 			Get<Button>(parent, button).PerformClick();

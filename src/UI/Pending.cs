@@ -7,9 +7,6 @@ using TELBELIA.DomainModel.Common;
 
 namespace UI
 {
-	public delegate void ChangeVisitEvent(Visit v);
-	public class DayOfVisits : Form { public event ChangeVisitEvent ChangeVisit; public DayOfVisits(DateTime d, List<ADHClientInfo> c) { ChangeVisit?.Invoke(null); } }
-	public class ClientForm : Form { public void AddClient(uint id) { } public bool LoadClient(uint id) { return false; } }
 	public class SOFListForm : Form { public SOFListForm(SOFService s) { } }
 }
 namespace Care
@@ -27,5 +24,4 @@ namespace ADH
 }
 namespace DayCare
 {
-	public class TransportReportForm : Form { public TransportReportForm(DateTime d, List<Visit> v) { } }
 }
