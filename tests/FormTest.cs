@@ -29,6 +29,7 @@ namespace DayCare.Tests
 	{
 		protected static readonly DateTime From = new DateTime(2026, 3, 1);
 		private static readonly BlockingCollection<Action> work_ = new BlockingCollection<Action>();
+		private static readonly List<System.Windows.Forms.Timer> timers_ = new List<System.Windows.Forms.Timer>();
 		private static readonly List<string> roles_ = CommonUserService.Current.Roles.ToList();
 		private static readonly List<string> departmentRoles_ = RemoteUserService.DepartmentRoles.ToList();
 
@@ -61,6 +62,7 @@ namespace DayCare.Tests
 					{
 						error = ex;
 					}
+					StopWaiting();
 					foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
 						f.Dispose();
 					done.Set();
@@ -171,16 +173,24 @@ namespace DayCare.Tests
 		protected static void OnDialog(Action<Form> read)
 		{
 			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+			timers_.Add(timer);
 			timer.Tick += (s, e) =>
 			{
 				Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
 				if (dialog == null)
 					return;
-				timer.Dispose();
+				timer.Stop();
 				read(dialog);
 				dialog.Close();
 			};
 			timer.Start();
+		}
+
+		/// <summary>Stops waiting for dialogs that did not come.</summary>
+		protected static void StopWaiting()
+		{
+			timers_.ForEach(t => t.Dispose());
+			timers_.Clear();
 		}
 
 		/// <summary>The rows of the next report's preview window.</summary>
