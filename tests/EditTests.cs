@@ -86,11 +86,18 @@ namespace DayCare.Tests
 		}
 
 		[Fact]
-		public void AprNeedsTheDepartmentRole()
+		public void AprOpensTheCareRecordOnlyWithTheDepartmentRole()
 		{
 			Run(() =>
 			{
 				AttendanceForm form = Open();
+				OnDialog(d =>
+				{
+					Grid(d, "gvNotes").Rows[1].Cells["colNote"].Value = "Walked well";
+					Click(d, "btnOK");
+				});
+				DoubleClick(form, RowIndex(form, "Smith"), Column(2));
+				Assert.Equal(new object[] { "2026-03-04", "Walked well" }, Sql("SELECT DATE_FORMAT(date, '%Y-%m-%d'), note FROM care_records WHERE client_id = 1 AND note <> ''").Single());
 				RemoteUserService.DepartmentRoles.Clear();
 				bool denied = false;
 				OnDialog(d => denied = Says(d, "Access to APR is denied"));

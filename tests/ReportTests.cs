@@ -119,5 +119,42 @@ namespace DayCare.Tests
 				}
 			});
 		}
+
+		/// <summary>Checks an item of a list of the filter window, then its report's rows.</summary>
+		private static DataTable Filtered(AttendanceForm form, string menuItem, string list, string item)
+		{
+			DataTable table = new DataTable();
+			OnDialog(d =>
+			{
+				CheckedListBox box = Get<CheckedListBox>(d, list);
+				box.SetItemChecked(box.Items.Cast<CMN.KeyItem>().ToList().FindIndex(x => x.Name == item), true);
+				table = OnPreview();
+				Click(d, "btnOK");
+			});
+			Menu(form, menuItem);
+			return table;
+		}
+
+		[Fact]
+		public void AttendanceByGroupFilterPrintsTheChosenGroups()
+		{
+			Run(() =>
+			{
+				DataTable afternoon = Filtered(Open(), "attendanceToolStripMenuItem1", "lstGroups", "Afternoon");
+				Assert.Equal(new[] { "Adams" }, Values(afternoon, "Last Name"));
+				Assert.Equal(new[] { "2" }, Values(afternoon, "3"));
+			});
+		}
+
+		[Fact]
+		public void SoutheastransCountsAttendedDaysAndTrips()
+		{
+			Run(() =>
+			{
+				Sql("INSERT INTO visits (client_id, date, code, status) VALUES (1, '2026-03-02', '1', 1), (1, '2026-03-04', '1', 1), (2, '2026-03-03', '2', 1)");
+				DataTable trips = Filtered(Open(), "attendanceForSoutheastransToolStripMenuItem", "lstPrograms", "Source program");
+				Assert.Equal(new[] { "Smith John 2, 4 2 4" }, trips.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
+			});
+		}
 	}
 }

@@ -84,5 +84,19 @@ namespace DayCare.Tests
 				Assert.Equal(new[] { "1 Smith John", "V Brown Bob" }, rows);
 			});
 		}
+
+		[Fact]
+		public void SofButtonListsTheSofRows()
+		{
+			Run(() =>
+			{
+				Sql("INSERT INTO sofs (client_id, date, note) VALUES (1, '2026-03-02', 'Fall in the hall')");
+				AttendanceForm form = Open();
+				object[] row = null;
+				OnDialog(d => row = Grid(d, "gvList").Rows.Cast<DataGridViewRow>().Single().Cells.Cast<DataGridViewCell>().Skip(2).Select(c => c.Value).ToArray());
+				Click(form, "button9");
+				Assert.Equal(new object[] { "Smith, John", "Fall in the hall" }, row);
+			});
+		}
 	}
 }
