@@ -16,8 +16,6 @@ namespace Reports
 	/// </summary>
 	public class AttendanceReport : Report
 	{
-		private List<ADHClientInfo> clients_;
-		private List<Visit> visits_;
 		private List<int> programIds_;
 
 		public bool ForKitchen { get; set; }
@@ -40,17 +38,15 @@ namespace Reports
 		}
 
 		public AttendanceReport(int year, int month, List<ADHClientInfo> clients, List<Visit> visits, List<uint> programIds)
-			: base("Attendance", year, month)
+			: base("Attendance", year, month, clients, visits)
 		{
-			clients_ = clients;
-			visits_ = visits;
 			programIds_ = programIds == null ? null : programIds.Select(x => (int)x).ToList();
 		}
 
 		protected override DataTable Compute()
 		{
-			List<ADHClientInfo> clients = InPrograms(clients_, programIds_);
-			List<Visit> visits = VisitsOf(clients.Select(c => c.ClientId), visits_);
+			List<ADHClientInfo> clients = InPrograms(programIds_);
+			List<Visit> visits = VisitsOf(clients.Select(c => c.ClientId));
 			DataTable table;
 			if (ForKitchen)
 			{

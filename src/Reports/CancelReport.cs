@@ -14,14 +14,12 @@ namespace Reports
 	public class CancelReport : Report
 	{
 		private List<Client> clients_;
-		private List<Visit> visits_;
 		private DateTime date_;
 
 		public CancelReport(List<Client> clients, List<Visit> visits, DateTime date)
-			: base("Canceled visits", date.Year, date.Month)
+			: base("Canceled visits", date.Year, date.Month, null, visits)
 		{
 			clients_ = clients;
-			visits_ = visits;
 			date_ = date.Date;
 			Title = "Canceled visits " + CMN.DTime.ToMMddyyyy(date_);
 		}
@@ -29,7 +27,7 @@ namespace Reports
 		protected override DataTable Compute()
 		{
 			DataTable table = NewTable("Last Name", "First Name", "Reason");
-			foreach (Visit v in VisitsOf(clients_.Select(c => c.ClientId), visits_, date_).Where(x => x.Status == Visit.Statuses.Canceled))
+			foreach (Visit v in VisitsOf(clients_.Select(c => (int)c.Id), date_).Where(x => x.Status == Visit.Statuses.Canceled))
 			{
 				Client c = clients_.First(x => x.Id == v.ClientId);
 				CancelReason reason = CancelReason.Find(v.Code);

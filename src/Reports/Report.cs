@@ -17,9 +17,13 @@ namespace Reports
 		protected string Title;
 		protected DateTime From;
 		protected DateTime To;
+		protected List<ADHClientInfo> Clients;
+		protected List<Visit> Visits;
 
-		protected Report(string title, int year, int month)
+		protected Report(string title, int year, int month, List<ADHClientInfo> clients, List<Visit> visits)
 		{
+			Clients = clients;
+			Visits = visits;
 			From = new DateTime(year, month, 1);
 			To = From.AddMonths(1).AddDays(-1);
 			Title = title + " " + From.ToString("MM/yyyy");
@@ -30,19 +34,19 @@ namespace Reports
 		/// <summary>
 		/// The visits of the report's month (or of one day) of those clients.
 		/// </summary>
-		protected List<Visit> VisitsOf(IEnumerable<int> clientIds, List<Visit> visits, DateTime? day = null)
+		protected List<Visit> VisitsOf(IEnumerable<int> clientIds, DateTime? day = null)
 		{
-			return visits.Where(v => clientIds.Contains((int)v.ClientId) && (day == null ? v.Date >= From && v.Date <= To : v.Date == day)).ToList();
+			return Visits.Where(v => clientIds.Contains((int)v.ClientId) && (day == null ? v.Date >= From && v.Date <= To : v.Date == day)).ToList();
 		}
 
 		/// <summary>
 		/// The clients with an activity in the month of one of the programs; all when programIds is null or empty.
 		/// </summary>
-		protected List<ADHClientInfo> InPrograms(List<ADHClientInfo> clients, List<int> programIds)
+		protected List<ADHClientInfo> InPrograms(List<int> programIds)
 		{
 			if (programIds == null || !programIds.Any())
-				return clients;
-			return clients.Where(c => c.Activities.Any(a => programIds.Contains(a.ProgramId) && a.From <= To && (a.To == null || a.To >= From))).ToList();
+				return Clients;
+			return Clients.Where(c => c.Activities.Any(a => programIds.Contains(a.ProgramId) && a.From <= To && (a.To == null || a.To >= From))).ToList();
 		}
 
 		protected static DataTable NewTable(params string[] columns)
@@ -55,8 +59,9 @@ namespace Reports
 
 		public void Preview()
 		{
+			DataTable table = Compute();
 			Form frm = new Form { Text = Title, Width = 900, Height = 600, StartPosition = FormStartPosition.CenterParent };
-			frm.Controls.Add(new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, DataSource = Compute() });
+			frm.Controls.Add(new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells, DataSource = table });
 			frm.ShowDialog();
 		}
 	}

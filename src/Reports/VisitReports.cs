@@ -12,19 +12,15 @@ namespace Reports
 	/// </summary>
 	public class VisitStatReport : Report
 	{
-		private List<ADHClientInfo> clients_;
-		private List<Visit> visits_;
 
 		public VisitStatReport(int year, int month, List<ADHClientInfo> clients, List<Visit> visits)
-			: base("Statistics of visits", year, month)
+			: base("Statistics of visits", year, month, clients, visits)
 		{
-			clients_ = clients;
-			visits_ = visits;
 		}
 
 		protected override DataTable Compute()
 		{
-			Visit.Statistic stat = Visit.Statistic.Calculate(From, To, VisitsOf(clients_.Select(c => c.ClientId), visits_));
+			Visit.Statistic stat = Visit.Statistic.Calculate(From, To, VisitsOf(Clients.Select(c => c.ClientId)));
 			DataTable table = NewTable("Week", "Visits");
 			foreach (var week in stat.WeekSum)
 				table.Rows.Add(week.Key, week.Value);
@@ -39,20 +35,16 @@ namespace Reports
 	/// </summary>
 	public class VisitShiftReport : Report
 	{
-		private List<ADHClientInfo> clients_;
-		private List<Visit> visits_;
 
 		public VisitShiftReport(int year, int month, List<ADHClientInfo> clients, List<Visit> visits)
-			: base("Shift statistic", year, month)
+			: base("Shift statistic", year, month, clients, visits)
 		{
-			clients_ = clients;
-			visits_ = visits;
 		}
 
 		protected override DataTable Compute()
 		{
 			DataTable table = NewTable("Shift", "Visits", "Visited");
-			foreach (var shift in VisitsOf(clients_.Select(c => c.ClientId), visits_).Where(v => v.Status != Visit.Statuses.Canceled).GroupBy(v => v.Code).OrderBy(g => g.Key))
+			foreach (var shift in VisitsOf(Clients.Select(c => c.ClientId)).Where(v => v.Status != Visit.Statuses.Canceled).GroupBy(v => v.Code).OrderBy(g => g.Key))
 				table.Rows.Add(shift.Key, shift.Count(), shift.Count(v => v.Status == Visit.Statuses.Visited));
 			return table;
 		}
@@ -63,24 +55,20 @@ namespace Reports
 	/// </summary>
 	public class AttendanceSoutheastrans : Report
 	{
-		private List<ADHClientInfo> clients_;
-		private List<Visit> visits_;
 		private List<int> programIds_;
 
 		public AttendanceSoutheastrans(int year, int month, List<ADHClientInfo> clients, List<Visit> visits, List<uint> programIds)
-			: base("Attendance for transportation", year, month)
+			: base("Attendance for transportation", year, month, clients, visits)
 		{
-			clients_ = clients;
-			visits_ = visits;
 			programIds_ = programIds.Select(x => (int)x).ToList();
 		}
 
 		protected override DataTable Compute()
 		{
 			DataTable table = NewTable("Last Name", "First Name", "Days", "Attended", "Trips");
-			foreach (ADHClientInfo c in InPrograms(clients_, programIds_).OrderBy(x => x.FullName))
+			foreach (ADHClientInfo c in InPrograms(programIds_).OrderBy(x => x.FullName))
 			{
-				List<int> days = VisitsOf(new[] { c.ClientId }, visits_).Where(v => v.Status == Visit.Statuses.Visited).Select(v => v.Date.Day).OrderBy(d => d).ToList();
+				List<int> days = VisitsOf(new[] { c.ClientId }).Where(v => v.Status == Visit.Statuses.Visited).Select(v => v.Date.Day).OrderBy(d => d).ToList();
 				table.Rows.Add(c.LastName, c.FirstMidName, string.Join(", ", days), days.Count, days.Count * 2);
 			}
 			return table;
