@@ -22,8 +22,9 @@ namespace DayCare.Tests
 {
 	/// <summary>
 	/// Runs each test on one UI thread over freshly seeded tables: March 2026, Smith (group 1,
-	/// Source program, Mon Wed Fri, shift 1, an operation on 03/05), Adams (group 2, CCSP
-	/// program, Tue Thu, shift 2, from 03/03 to 03/20) and Brown (group 1, no activity).
+	/// service group Audit, Source program, Mon Wed Fri, shift 1, an operation on 03/05), Adams
+	/// (group 2, CCSP program, Tue Thu, shift 2, from 03/03 to 03/20) and Brown (group 1, no
+	/// activity).
 	/// </summary>
 	public abstract class FormTest
 	{
