@@ -21,8 +21,8 @@ namespace Reports
 		public bool ForKitchen { get; set; }
 
 		/// <summary>
-		/// programId null or 0: all programs; above 0: that program; below 0: every program of
-		/// the provider type of program -programId.
+		/// programId null or 0: all programs; above 0: that program; below 0: every program whose
+		/// provider type is Source or CCSP.
 		/// </summary>
 		public AttendanceReport(int? programId, int year, int month, List<ADHClientInfo> clients, List<Visit> visits)
 			: this(year, month, clients, visits, null)
@@ -30,11 +30,7 @@ namespace Reports
 			if (programId > 0)
 				programIds_ = new List<int> { programId.Value };
 			else if (programId < 0)
-			{
-				List<MedicaidProvider> providers = MedicaidProvider.All;
-				MedicaidProviderType type = providers.First(p => p.DBId == -programId).ProviderType;
-				programIds_ = providers.Where(p => p.ProviderType == type).Select(p => p.DBId).ToList();
-			}
+				programIds_ = MedicaidProvider.All.Where(p => p.ProviderType == MedicaidProviderType.Source || p.ProviderType == MedicaidProviderType.CCSP).Select(p => p.DBId).ToList();
 		}
 
 		public AttendanceReport(int year, int month, List<ADHClientInfo> clients, List<Visit> visits, List<uint> programIds)

@@ -61,7 +61,9 @@ namespace Reports
 		{
 			DataTable table = Compute();
 			Form frm = new Form { Text = Title, Width = 900, Height = 600, StartPosition = FormStartPosition.CenterParent };
-			frm.Controls.Add(new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells, DataSource = table });
+			DataGridView grid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, DataSource = table };
+			frm.Controls.Add(grid);
+			frm.Shown += (sender, e) => grid.AutoResizeColumns();
 			frm.ShowDialog();
 		}
 	}
