@@ -22,16 +22,7 @@ namespace ADH
 
 		public static bool Update(DateTime date, uint clientId, IDbConnection conn, IDbTransaction tr, ref string err)
 		{
-			try
-			{
-				BaseFacade<object>.Query("INSERT IGNORE INTO custom_visits (client_id, date) VALUES (@p0, @p1)", r => null, conn, tr, clientId, date.Date);
-				return true;
-			}
-			catch (Exception ex)
-			{
-				err = ex.Message;
-				return false;
-			}
+			return Visit.Save(() => BaseFacade<object>.Query("INSERT IGNORE INTO custom_visits (client_id, date) VALUES (@p0, @p1)", r => null, conn, tr, clientId, date.Date), ref err);
 		}
 	}
 }

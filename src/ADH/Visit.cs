@@ -34,11 +34,14 @@ namespace ADH
 			Status = Statuses.Planed;
 		}
 
-		public bool DBCreate(IDbConnection conn, IDbTransaction tr, ref string err)
+		/// <summary>
+		/// Runs a save; false with err set to the error's message when it fails.
+		/// </summary>
+		internal static bool Save(Action save, ref string err)
 		{
 			try
 			{
-				Id = BaseFacade<int>.Query("INSERT INTO visits (client_id, date, code, status) VALUES (@p0, @p1, @p2, @p3); SELECT LAST_INSERT_ID()", r => Convert.ToInt32(r[0]), conn, tr, ClientId, Date, Code, (int)Status).Single();
+				save();
 				return true;
 			}
 			catch (Exception ex)
@@ -46,6 +49,11 @@ namespace ADH
 				err = ex.Message;
 				return false;
 			}
+		}
+
+		public bool DBCreate(IDbConnection conn, IDbTransaction tr, ref string err)
+		{
+			return Save(() => Id = BaseFacade<int>.Query("INSERT INTO visits (client_id, date, code, status) VALUES (@p0, @p1, @p2, @p3); SELECT LAST_INSERT_ID()", r => Convert.ToInt32(r[0]), conn, tr, ClientId, Date, Code, (int)Status).Single(), ref err);
 		}
 
 		public bool UpdateCancel(CancelReason reason, IDbConnection conn, IDbTransaction tr, ref string err)
@@ -55,32 +63,17 @@ namespace ADH
 
 		public bool UpdateStatus(string code, Statuses status, IDbConnection conn, IDbTransaction tr, ref string err)
 		{
-			try
+			return Save(() =>
 			{
 				BaseFacade<object>.Query("UPDATE visits SET code = @p0, status = @p1 WHERE id = @p2", r => null, conn, tr, code, (int)status, Id);
 				Code = code;
 				Status = status;
-				return true;
-			}
-			catch (Exception ex)
-			{
-				err = ex.Message;
-				return false;
-			}
+			}, ref err);
 		}
 
 		public static bool Delete(int id, IDbConnection conn, IDbTransaction tr, ref string err)
 		{
-			try
-			{
-				BaseFacade<object>.Query("DELETE FROM visits WHERE id = @p0", r => null, conn, tr, id);
-				return true;
-			}
-			catch (Exception ex)
-			{
-				err = ex.Message;
-				return false;
-			}
+			return Save(() => BaseFacade<object>.Query("DELETE FROM visits WHERE id = @p0", r => null, conn, tr, id), ref err);
 		}
 
 		public static List<Visit> LoadList(DateTime from, DateTime to, Adapt adapt, List<int> clientIds)

@@ -46,10 +46,10 @@ namespace Reports
 			DataTable table;
 			if (ForKitchen)
 			{
-				Title = Title.Replace("Attendance", "Attendance for the Kitchen");
+				Title = "Attendance for the Kitchen " + From.ToString("MM/yyyy");
 				table = NewTable("Date", "Clients");
-				for (DateTime dt = From; dt <= To; dt = dt.AddDays(1))
-					table.Rows.Add(CMN.DTime.ToMMddyyyy(dt), visits.Count(v => v.Date == dt && v.Status != Visit.Statuses.Canceled));
+				foreach (var day in Visit.Statistic.Calculate(From, To, visits).DaySum)
+					table.Rows.Add(CMN.DTime.ToMMddyyyy(day.Key), day.Value);
 				return table;
 			}
 			table = NewTable("Last Name", "First Name");
@@ -60,11 +60,12 @@ namespace Reports
 			foreach (ADHClientInfo c in clients.OrderBy(x => x.FullName))
 			{
 				List<Visit> cv = visits.Where(v => v.ClientId == c.ClientId).ToList();
+				Visit.Statistic stat = Visit.Statistic.Calculate(From, To, cv);
 				DataRow row = table.Rows.Add(c.LastName, c.FirstMidName);
 				foreach (Visit v in cv)
 					row[v.Date.Day.ToString()] = v.Code;
-				row["Total"] = cv.Count(v => v.Status != Visit.Statuses.Canceled);
-				row["Allow"] = cv.Count(v => v.Status == Visit.Statuses.Visited);
+				row["Total"] = stat.Total;
+				row["Allow"] = stat.Allow;
 			}
 			return table;
 		}

@@ -12,7 +12,6 @@ namespace Reports
 	/// </summary>
 	public class VisitStatReport : Report
 	{
-
 		public VisitStatReport(int year, int month, List<ADHClientInfo> clients, List<Visit> visits)
 			: base("Statistics of visits", year, month, clients, visits)
 		{
@@ -35,7 +34,6 @@ namespace Reports
 	/// </summary>
 	public class VisitShiftReport : Report
 	{
-
 		public VisitShiftReport(int year, int month, List<ADHClientInfo> clients, List<Visit> visits)
 			: base("Shift statistic", year, month, clients, visits)
 		{
