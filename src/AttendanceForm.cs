@@ -716,6 +716,7 @@ namespace UI
 				tr.Rollback();
 				MessageBox.Show(err);
 			}
+			conn.Close();
 		}
 
 		private void SetCanceledVisit(DateTime date, int clientId, Visit v, CancelReason cr)
@@ -743,6 +744,7 @@ namespace UI
 						tr.Rollback();
 						MessageBox.Show(err);
 					}
+					conn.Close();
 				}
 			}
 			else
@@ -758,6 +760,7 @@ namespace UI
 					tr.Rollback();
 					MessageBox.Show(err);
 				}
+				conn.Close();
 			}
 			RefreshClientVisits(clientId);
 			DisplayStatistic();
@@ -787,6 +790,7 @@ namespace UI
 					tr.Rollback();
 					MessageBox.Show(err);
 				}
+				conn.Close();
 			}
 			else
 			{
@@ -805,6 +809,7 @@ namespace UI
 						tr.Rollback();
 						MessageBox.Show(err);
 					}
+					conn.Close();
 				}
 			}
 			RefreshClientVisits(clientId);
@@ -858,8 +863,8 @@ namespace UI
 				return;
 			}
 
-			int row = gvTable.CurrentRow.Index;
-			int col = gvTable.CurrentCell.ColumnIndex;
+			int row = gvTable.CurrentRow?.Index ?? -1;
+			int col = gvTable.CurrentCell?.ColumnIndex ?? -1;
 			DateTime? dt = FindDate(col);
 			if (dt == null || dt < from_ || dt > to_)
 			{
@@ -884,8 +889,8 @@ namespace UI
 				return;
 			}
 
-			int row = gvTable.CurrentRow.Index;
-			int col = gvTable.CurrentCell.ColumnIndex;
+			int row = gvTable.CurrentRow?.Index ?? -1;
+			int col = gvTable.CurrentCell?.ColumnIndex ?? -1;
 			DateTime? dt = FindDate(col);
 			if (dt == null || dt < from_ || dt > to_)
 			{
@@ -965,7 +970,7 @@ namespace UI
 		{
 			if (!all)
 			{
-				int clientIndex = gvTable.CurrentRow.Index;
+				int clientIndex = gvTable.CurrentRow?.Index ?? -1;
 				if (clientIndex >= 0 && clientIndex < clientList_.Count)
 				{					
 					Reports.AttendanceReport rep = new Reports.AttendanceReport(null, from_.Year, from_.Month, new List<ADHClientInfo> { clientList_[clientIndex] }, visitList_);
@@ -988,7 +993,7 @@ namespace UI
 
 		private void button4_Click(object sender, EventArgs e)
 		{
-			int colIndex = gvTable.CurrentCell.ColumnIndex;
+			int colIndex = gvTable.CurrentCell?.ColumnIndex ?? -1;
 			DateTime? dt = FindDate(colIndex);
 			if (dt != null)
 			{
@@ -999,7 +1004,7 @@ namespace UI
 
 		private void button5_Click(object sender, EventArgs e)
 		{
-			int colIndex = gvTable.CurrentCell.ColumnIndex;
+			int colIndex = gvTable.CurrentCell?.ColumnIndex ?? -1;
 			DateTime? dt = FindDate(colIndex);
 			if (dt != null)
 			{
@@ -1012,7 +1017,7 @@ namespace UI
 
 		private void button6_Click(object sender, EventArgs e)
 		{
-			int colIndex = gvTable.CurrentCell.ColumnIndex;
+			int colIndex = gvTable.CurrentCell?.ColumnIndex ?? -1;
 			DateTime? dt = FindDate(colIndex);
 			if (dt != null)
 				RemoteUserFacade.OpenAbsentLetterList(dt.Value.Date, "ADH");
@@ -1020,7 +1025,7 @@ namespace UI
 
 		private void button7_Click(object sender, EventArgs e)
 		{
-			int colIndex = gvTable.CurrentCell.ColumnIndex;
+			int colIndex = gvTable.CurrentCell?.ColumnIndex ?? -1;
 			DateTime? dt = FindDate(colIndex);
 			if (dt != null)
 			{
@@ -1044,8 +1049,8 @@ namespace UI
 		{
 			if (ActionType == "CANCEL")
 			{
-				int colIndex = gvTable.CurrentCell.ColumnIndex;
-				int rowIndex = gvTable.CurrentCell.RowIndex;
+				int colIndex = gvTable.CurrentCell?.ColumnIndex ?? -1;
+				int rowIndex = gvTable.CurrentCell?.RowIndex ?? -1;
 				DateTime? dt = FindDate(colIndex);
 				if (dt != null && rowIndex < clientList_.Count)
 				{
@@ -1073,7 +1078,7 @@ namespace UI
 
 		private void button10_Click(object sender, EventArgs e)
 		{
-			int colIndex = gvTable.CurrentCell.ColumnIndex;
+			int colIndex = gvTable.CurrentCell?.ColumnIndex ?? -1;
 			DateTime? dt = FindDate(colIndex);
 			if (dt != null)
 			{
@@ -1110,7 +1115,7 @@ namespace UI
 
 		private void button8_Click_1(object sender, EventArgs e)
 		{
-			int colIndex = gvTable.CurrentCell.ColumnIndex;
+			int colIndex = gvTable.CurrentCell?.ColumnIndex ?? -1;
 			DateTime? dt = FindDate(colIndex);
 			if (dt != null)
 			{

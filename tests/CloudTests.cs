@@ -32,6 +32,7 @@ namespace DayCare.Tests
 				AttendanceForm form = Open();
 				Select(form, RowIndex(form, "Smith"), Column(4));
 				Assert.Equal("Supervisory Visits Supervisory Visits Client: Smith, John Department: ADH", Press(form, "button1", "Access to Supervisory Visit is denied"));
+				Click(OpenEmpty(), "button1");
 				CommonUserService.Current.Roles = new List<string>();
 				Assert.Equal("denied", Press(form, "button1", "Access to Supervisory Visit is denied"));
 			});
@@ -51,6 +52,7 @@ namespace DayCare.Tests
 				Assert.Equal("denied", Press(form, "button2", "Access to MSRF is denied"));
 				CommonUserService.Current.Roles.Add("msrf");
 				Assert.StartsWith("MSRF", Press(form, "button2", "Access to MSRF is denied"));
+				Click(OpenEmpty(), "button2");
 			});
 		}
 
@@ -62,6 +64,7 @@ namespace DayCare.Tests
 				AttendanceForm form = Open();
 				Select(form, 0, Column(4));
 				Assert.Equal("Absent MIF/CCNF Absent MIF/CCNF Day: 03/04/2026 Department: ADH", Press(form, "button6", "denied"));
+				Click(OpenEmpty(), "button6");
 			});
 		}
 	}

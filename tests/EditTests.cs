@@ -20,6 +20,12 @@ namespace DayCare.Tests
 			return Sql("SELECT code, status, (SELECT COUNT(*) FROM custom_visits WHERE client_id = @p0 AND date = @p1) FROM visits WHERE client_id = @p0 AND date = @p1", clientId, From.AddDays(day - 1)).SingleOrDefault();
 		}
 
+		/// <summary>The connections of the program's database user open on the server.</summary>
+		private static object Connections()
+		{
+			return Sql("SELECT COUNT(*) FROM information_schema.PROCESSLIST WHERE USER = SUBSTRING_INDEX(USER(), '@', 1)")[0][0];
+		}
+
 		[Fact]
 		public void ShiftButtonsPlanAnEmptyDayOrReplanAVisit()
 		{
@@ -28,12 +34,14 @@ namespace DayCare.Tests
 				Sql("INSERT INTO visits (client_id, date, code, status) VALUES (1, '2026-03-02', '1', 1)");
 				AttendanceForm form = Open();
 				int smith = RowIndex(form, "Smith");
+				object connections = Connections();
 				Action(form, "3");
 				DoubleClick(form, smith, Column(3));
 				Assert.Equal(new object[] { "3", 0, 1L }, Stored(1, 3));
 				Action(form, "V");
 				DoubleClick(form, smith, Column(2));
 				Assert.Equal(new object[] { "V", 0, 0L }, Stored(1, 2));
+				Assert.Equal(connections, Connections());
 
 				Assert.Equal(new object[] { "V", "3" }, new[] { 2, 3 }.Select(d => Grid(form)[Column(d), smith].FormattedValue));
 				Assert.Equal(new[] { 14, 0 }, new[] { Row(form, "Smith").Total, Row(form, "Smith").Allow });
@@ -48,9 +56,11 @@ namespace DayCare.Tests
 			Run(() =>
 			{
 				AttendanceForm form = Open();
+				object connections = Connections();
 				Action(form, "DEL");
 				DoubleClick(form, RowIndex(form, "Smith"), Column(4));
 				Assert.Null(Stored(1, 4));
+				Assert.Equal(connections, Connections());
 				Assert.Single(Sql("SELECT * FROM custom_visits WHERE client_id = 1 AND date = '2026-03-04'"));
 				Assert.Equal("", Grid(form)[Column(4), RowIndex(form, "Smith")].FormattedValue);
 				Assert.Equal(18, Grid(form, "gvFooter")["Total", 0].Value);
@@ -65,6 +75,7 @@ namespace DayCare.Tests
 			{
 				AttendanceForm form = Open();
 				int smith = RowIndex(form, "Smith");
+				object connections = Connections();
 				ComboBox reasons = Get<ComboBox>(form, "cobCancel");
 				Action(form, "CANCEL");
 				Assert.True(reasons.Visible);
@@ -79,6 +90,10 @@ namespace DayCare.Tests
 				Select(form, smith, Column(9));
 				Call(form, "gvTable_KeyPress", Grid(form), new KeyPressEventArgs('h'));
 				Assert.Equal(new object[] { "H", 2, 0L }, Stored(1, 9));
+				Assert.Equal(connections, Connections());
+				AttendanceForm empty = OpenEmpty();
+				Action(empty, "CANCEL");
+				Call(empty, "gvTable_KeyPress", Grid(empty), new KeyPressEventArgs('h'));
 				Assert.Equal(new object[] { "S", "B", "H" }, new[] { 6, 7, 9 }.Select(d => Grid(form)[Column(d), smith].FormattedValue));
 				Assert.Equal(11, Row(form, "Smith").Total);
 				Assert.Equal(17, Grid(form, "gvFooter")["Total", 0].Value);

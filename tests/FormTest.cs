@@ -103,6 +103,12 @@ namespace DayCare.Tests
 			return form;
 		}
 
+		/// <summary>The form on January 2026, a month without active clients: its grid has no rows.</summary>
+		protected static AttendanceForm OpenEmpty()
+		{
+			return Open(From.AddMonths(-2), From.AddMonths(-1).AddDays(-1));
+		}
+
 		protected static T Get<T>(object o, string field)
 		{
 			return (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);

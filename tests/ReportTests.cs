@@ -59,6 +59,7 @@ namespace DayCare.Tests
 				Menu(form, "attendanceForCurrentCustomerToolStripMenuItem");
 				Assert.Equal(new[] { "Adams", "Smith" }, Values(all, "Last Name"));
 				Assert.Equal(new[] { "Adams" }, Values(current, "Last Name"));
+				Menu(OpenEmpty(), "attendanceForCurrentCustomerToolStripMenuItem");
 			});
 		}
 
@@ -118,6 +119,9 @@ namespace DayCare.Tests
 					Click(form, button);
 					Assert.Equal(new[] { "Smith John S - Sick" }, canceled.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
 				}
+				AttendanceForm empty = OpenEmpty();
+				foreach (string button in new[] { "button4", "button7", "button10" })
+					Click(empty, button);
 			});
 		}
 

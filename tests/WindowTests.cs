@@ -28,6 +28,7 @@ namespace DayCare.Tests
 				Assert.Equal(1, Sql("SELECT status FROM visits WHERE client_id = 1 AND date = '2026-03-04'")[0][0]);
 				Assert.Equal(1, Row(form, "Smith").Allow);
 				Assert.Equal(1, Grid(form, "gvFooter")["Allow", 0].Value);
+				Click(OpenEmpty(), "button5");
 			});
 		}
 
@@ -82,6 +83,7 @@ namespace DayCare.Tests
 				OnDialog(d => rows = Grid(d, "gvTransport").Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))).ToArray());
 				Click(form, "button8");
 				Assert.Equal(new[] { "1 Smith John", "V Brown Bob" }, rows);
+				Click(OpenEmpty(), "button8");
 			});
 		}
 
