@@ -135,7 +135,7 @@ namespace UI
 			// single-provider entries, which use positive ids. It is offered only when a Source
 			// provider exists.
 			if (medicaidSource != null)
-				cobProgram.Items.Add(new KeyItem(-(int)medicaidSource.DBId, "All SOURCE/CCSP"));
+				cobProgram.Items.Add(new KeyItem(-medicaidSource.DBId, "All SOURCE/CCSP"));
 			foreach (var m in MedicaidProvider.All)
 			{
 				cobProgram.Items.Add(new KeyItem(m.DBId, m.FullName));				
@@ -417,7 +417,7 @@ namespace UI
 
 		private void AttendanceForm1_Load(object sender, EventArgs e)
 		{
-			ADHProviderInfo.All = MedicaidProvider.All.Select(x => new ADHProviderInfo { Name = x.Name, ProgramId = (int)x.DBId, Type = x.TypeName, LevelOfCares = LoC.All[x.ProviderType].ToDictionary(l => l.Key, l => l.Value.Name) }).ToList();
+			ADHProviderInfo.All = MedicaidProvider.All.Select(x => new ADHProviderInfo { Name = x.Name, ProgramId = x.DBId, Type = x.TypeName, LevelOfCares = LoC.All[x.ProviderType].ToDictionary(l => l.Key, l => l.Value.Name) }).ToList();
 
 			RefreshAll(true);
 		}
@@ -612,7 +612,7 @@ namespace UI
 				// The row index equals the list index because gvTable is bound to rows built in
 				// clientList_ order.
 				int rowIndex = clientList_.IndexOf(client);
-				(gvTable.Rows[rowIndex].DataBoundItem as ADHAttendanceRow).Refresh(visitList_.Where(x=> (long)x.ClientId == client.ClientId).ToList());
+				(gvTable.Rows[rowIndex].DataBoundItem as ADHAttendanceRow).Refresh(visitList_.Where(x=> x.ClientId == client.ClientId).ToList());
 				gvTable.InvalidateRow(rowIndex);
 			}
 		}
@@ -628,7 +628,7 @@ namespace UI
 			if (row >= 0 && row < clientList_.Count)
 			{
 				int clientId = clientList_[row].ClientId;
-				v = visitList_.FirstOrDefault(x => (long)x.ClientId == clientId && x.Date == dt.Date);
+				v = visitList_.FirstOrDefault(x => x.ClientId == clientId && x.Date == dt.Date);
 			}
 			return v;
 		}
@@ -654,7 +654,7 @@ namespace UI
 				DateTime? dt = FindDate(e.ColumnIndex);
 				if (dt != null && dt >= from_ && dt <= to_)
 				{
-					Visit v = visitList_.FirstOrDefault(x => x.Date == dt && (long)x.ClientId == clientId);
+					Visit v = visitList_.FirstOrDefault(x => x.Date == dt && x.ClientId == clientId);
 
 					switch (ActionType)
 					{
@@ -1056,7 +1056,7 @@ namespace UI
 				{
 					int clientId = clientList_[rowIndex].ClientId;
 
-					Visit v = visitList_.FirstOrDefault(x => x.Date == dt && (long)x.ClientId == clientId);
+					Visit v = visitList_.FirstOrDefault(x => x.Date == dt && x.ClientId == clientId);
 					if (v != null)
 					{
 						// The pressed key is matched, uppercased, against cancel reason codes.
