@@ -53,7 +53,7 @@ namespace UI
 			public Color Back;
 		}
 
-		private System.Collections.Generic.List<TELBELIA.DomainModel.Common.ADHClientInfo> LoadClients(bool force = false)
+		private List<ADHClientInfo> LoadClients(bool force = false)
 		{
 			if (force)
 			{
@@ -927,7 +927,6 @@ namespace UI
 			int col = 3;
 			int width = 0;
 			int weekno = 0;
-			int totalWidth = 0;
 
 			for (int i = 0; i < gvTable.ColumnCount; i++)
 			{
@@ -952,7 +951,6 @@ namespace UI
 					}
 					col++;
 				}
-				totalWidth += gvTable.Columns[i].Width;
 			}
 			if (width > 0)
 			{
@@ -1029,7 +1027,6 @@ namespace UI
 			DateTime? dt = FindDate(colIndex);
 			if (dt != null)
 			{
-				var clients = Client.GetList(clientList_.Select(x => x.ClientId).ToList(), false);
 				Reports.CancelTransportationReport rep = new Reports.CancelTransportationReport(clientList_, visitList_, dt.Value.Date);
 				rep.Preview();
 			}
