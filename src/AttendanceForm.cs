@@ -922,9 +922,9 @@ namespace UI
 			int newDayWidth = (Width - nonDayWidth) / dayCount;
 			if (newDayWidth < 10) newDayWidth = 10;
 
-			// Footer day columns start at index 3, matching the three leading footer columns built
-			// in MakeTable.
-			int col = 3;
+			// Footer day columns start at index FirstDayCol + 1, matching the three leading footer
+			// columns built in MakeTable.
+			int col = FirstDayCol + 1;
 			int width = 0;
 			int weekno = 0;
 
@@ -944,9 +944,9 @@ namespace UI
 					if (FindDate(i).Value.DayOfWeek == DayOfWeek.Saturday)
 					{
 						weekno++;
-						// The week columns in gvWeekStat start at index 3, so week 1 is at index
-						// weekno + 2.
-						gvWeekStat.Columns[weekno + 2].Width = width;
+						// The week columns in gvWeekStat start at index FirstDayCol + 1, so week 1 is
+						// at index weekno + FirstDayCol.
+						gvWeekStat.Columns[weekno + FirstDayCol].Width = width;
 						width = 0;
 					}
 					col++;
@@ -955,7 +955,7 @@ namespace UI
 			if (width > 0)
 			{
 				weekno++;
-				gvWeekStat.Columns[weekno + 2].Width = width;
+				gvWeekStat.Columns[weekno + FirstDayCol].Width = width;
 				width = 0;
 			}
 		}
