@@ -69,17 +69,17 @@ namespace UI
 			List<int> exceptedClientIds = adhClients_.Select(x => x.ClientId).Distinct().ToList();
 			// A null list applies no group restriction. The restriction applies only on the
 			// "telbelia" facility, and only to users who are neither super admin nor RN.
-			List<int> allowdGroups = Company.Current.Facility == "telbelia" && !CommonUserService.HasSuperAdmin && !CommonUserService.HasRN ? Client.UserGroups(CommonUserService.Current).Select(x => (int)x).ToList() : null;
+			List<int> allowedGroups = Company.Current.Facility == "telbelia" && !CommonUserService.HasSuperAdmin && !CommonUserService.HasRN ? Client.UserGroups(CommonUserService.Current).Select(x => (int)x).ToList() : null;
 
 			List<ADHClientInfo> newClients;
 			if (!chkAllClients.Checked)
 			{
 				List<int> clientIds = activeClientIds.Where(x => !exceptedClientIds.Contains(x)).ToList();
-				newClients = clientIds.Any() ? ADHClientInfoFacade.GetSelectedClients(clientIds, allowdGroups) : new List<ADHClientInfo>();
+				newClients = clientIds.Any() ? ADHClientInfoFacade.GetSelectedClients(clientIds, allowedGroups) : new List<ADHClientInfo>();
 			}
 			else
 			{
-				newClients = ADHClientInfoFacade.GetAllClientsExcept(exceptedClientIds, allowdGroups);
+				newClients = ADHClientInfoFacade.GetAllClientsExcept(exceptedClientIds, allowedGroups);
 			}
 			adhClients_.AddRange(newClients);
 
@@ -107,10 +107,10 @@ namespace UI
 					case GroupFilterItemType.Single: filtered.RemoveAll(c => c.GroupId != groupFilterId); break;
 					case GroupFilterItemType.Exclude: filtered.RemoveAll(c => c.GroupId == groupFilterId); break;
 					case GroupFilterItemType.ServiceGroup:
-						 HashSet<int> autiClientIds = groupFilter_.GetAuditClientIds(groupFilterId).ToHashSet();
+						 HashSet<int> auditClientIds = groupFilter_.GetAuditClientIds(groupFilterId).ToHashSet();
 						 // Clients without a RemoteId never match a service group, so they are
 						 // dropped.
-						 filtered.RemoveAll(c => (c.RemoteId == null || !autiClientIds.Contains(c.RemoteId.Value))); 
+						 filtered.RemoveAll(c => (c.RemoteId == null || !auditClientIds.Contains(c.RemoteId.Value))); 
 						 break;
 				}
 			}
@@ -579,25 +579,25 @@ namespace UI
 
 		public void ReloadClient(int clientId, int rowIndex)
 		{
-			var ncitem = clientList_.FirstOrDefault(x => x.ClientId == clientId);
-			if (ncitem != null)
+			var adhClient = clientList_.FirstOrDefault(x => x.ClientId == clientId);
+			if (adhClient != null)
 			{
 				ADHClientInfo newAdhClient = ADHClientInfoFacade.GetSelectedClients(new List<int> { clientId }).FirstOrDefault();
 				if (newAdhClient != null)
 				{
 					// The refreshed data is copied into the existing object, so the bound row and
 					// clientList_ keep the same reference.
-					BaseFacade<ADHClientInfo>.Copy(newAdhClient, ncitem);
-					ADHClientInfoFacade.LoadActivities(ncitem);
-					ADHClientInfoFacade.LoadOperations(ncitem);
+					BaseFacade<ADHClientInfo>.Copy(newAdhClient, adhClient);
+					ADHClientInfoFacade.LoadActivities(adhClient);
+					ADHClientInfoFacade.LoadOperations(adhClient);
 
 					// The shared activity cache is swapped for this client only, so later loads
 					// see the new activities.
 					adhActivities_.RemoveAll(x => x.ClientId == clientId);
-					adhActivities_.AddRange(ncitem.Activities);
+					adhActivities_.AddRange(adhClient.Activities);
 
-					gvTable["LastName", rowIndex].Value = ncitem.LastName;
-					gvTable["FirstName", rowIndex].Value = ncitem.FirstMidName;
+					gvTable["LastName", rowIndex].Value = adhClient.LastName;
+					gvTable["FirstName", rowIndex].Value = adhClient.FirstMidName;
 
 					RefreshClientVisits(clientId);
 				}
